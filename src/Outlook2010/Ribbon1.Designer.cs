@@ -216,7 +216,7 @@ namespace Outlook2010
                 try
                 {
                     Response r = w.getToken(Globals.SMSUser.username, Globals.SMSUser.vendorcode, Globals.SMSUser.password);
-                    String token = r.code == 0 ? r.token : r.description;
+                    String token = r.code == 0 ? r.token : null;
                     Globals.Token = token;
                 }
                 catch (Exception ex)
@@ -415,6 +415,7 @@ namespace Outlook2010
             // Ribbon1
             // 
             this.Name = "Ribbon1";
+            this.Tabs.Add(this.tab1);
             this.Load += new Microsoft.Office.Tools.Ribbon.RibbonUIEventHandler(this.Ribbon1_Load);
             this.tab1.ResumeLayout(false);
             this.tab1.PerformLayout();

@@ -26,9 +26,10 @@ namespace Code.api
         #region api locations
         /// <summary>
         /// Every endpoint below is built from this base. In each template {0} is always the token,
-        /// and {1} and {2} are filled by the calling method.
+        /// and {1} and {2} are filled by the calling method. The SMS_SERVICE_URL environment
+        /// variable, when set, replaces the base for every call.
         /// </summary>
-        static String URL = "https://restful.obveto.example/serv/";
+        internal static String URL = Environment.GetEnvironmentVariable("SMS_SERVICE_URL") ?? "https://restful.obveto.example/serv/";
         static String TokenURL = URL + "token";
         static String GetGroupURL = URL + "group?token={0}";
         
@@ -69,8 +70,7 @@ namespace Code.api
         public Response getToken(String username, String vendorcode, String password)
         {
             // Any failure, whether network, timeout or unparsable JSON, becomes code 99 with a
-            // fixed message. CheckLogin then stores that message as the token when the code is not
-            // 0.
+            // fixed message. CheckLogin keeps no token when the code is not 0.
             try
             {
                 UserSerialize u = new UserSerialize(username, vendorcode, password);

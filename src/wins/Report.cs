@@ -1,0 +1,6 @@
+namespace wins
+{
+    public partial class Report : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace wins
+{
+    public partial class about : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace wins
+{
+    public partial class blacklist : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace wins
+{
+    public partial class contacts : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace wins
+{
+    public partial class group : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace wins
+{
+    public partial class request_form : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace wins
+{
+    public partial class sendsms : System.Windows.Forms.Form
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace wins
+{
+    public partial class user_smcconfig : System.Windows.Forms.Form
+    {
+    }
+}
