@@ -141,7 +141,7 @@ namespace Microsoft.Office.Interop.Outlook
         public object Add(object type)
         {
             ContactItem item = new ContactItem { Parent = Owner };
-            Add(item);
+            base.Add(item);
             return item;
         }
     }
