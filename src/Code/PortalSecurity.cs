@@ -21,13 +21,12 @@ namespace Code
 
         /// <summary>
         /// Replacements run in array order, so each from[i] must line up with to[i]; "&amp;" is
-        /// escaped after "&lt;" and "&gt;" so their "&amp;lt;" and "&amp;gt;" are not escaped
-        /// again.
+        /// escaped first so the "&amp;" of "&lt;" and "&gt;" is not escaped again.
         /// </summary>
         public static string ConvertASCII(string str)
         {
-            string[] from = { "İ", "ı", "Ğ", "ğ", "Ü", "ü", "Ş", "ş", "ö", "Ö", "Ç", "ç", ">", "<", "&", "`", "^", "…", "ˆ", "‘", "’", "‘" };
-            string[] to = { "I", "i", "G", "g", "U", "u", "S", "s", "o", "O", "C", "c", "&gt;", "&lt;", "&amp;", "'", "'", ".", "'", "'", "'", "'" };
+            string[] from = { "&", "İ", "ı", "Ğ", "ğ", "Ü", "ü", "Ş", "ş", "ö", "Ö", "Ç", "ç", ">", "<", "`", "^", "…", "ˆ", "‘", "’", "‘" };
+            string[] to = { "&amp;", "I", "i", "G", "g", "U", "u", "S", "s", "o", "O", "C", "c", "&gt;", "&lt;", "'", "'", ".", "'", "'", "'", "'" };
             for (int i = 0; i < from.Length; i++)
             {
                 str = str.Replace(from[i], to[i]);

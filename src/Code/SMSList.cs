@@ -132,9 +132,9 @@ namespace Code
                     foreach (SMSInfo item in list)
                     {
                         builder.Append(item);
-                        // The check runs after appending and before counting, so the first packet
-                        // holds smsPerPacket + 1 items and later ones smsPerPacket; e.g. with 2
-                        // per packet and 5 items: 3 then 2.
+                        smsSayisi++;
+                        // Counted before the check, so every packet holds smsPerPacket items; e.g.
+                        // with 2 per packet and 5 items: 2, 2 then 1.
                         if (smsSayisi % smsPerPacket == 0 && smsSayisi != 0)
                         {
                             string tmpPacket = string.Format(packetBody, action, builder.ToString(), originatorText, senddate.ToString("ddMMyyyyHHmm"), userNameText, passwordText);
@@ -142,7 +142,6 @@ namespace Code
                             senddate = senddate.AddMinutes(packetPerminute);
                             builder = new StringBuilder();
                         }
-                        smsSayisi++;
                     }
                     // Flushes what is left; an empty list yields no packet.
                     if (builder.Length > 0)

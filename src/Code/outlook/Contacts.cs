@@ -463,9 +463,9 @@ namespace Code.outlook
                 foreach (Code.api.ContactInfo main in myMainContacts)
                 {
                     check = false;
-                    // Two contacts that both lack an email compare equal here, so they match
-                    // regardless of name.
-                    if (x.email == main.email)
+                    // An email matches only when there is one, so two contacts that both lack
+                    // an email are matched by name alone.
+                    if (!string.IsNullOrEmpty(x.email) && x.email == main.email)
                     {
                         check = true;
                     }
