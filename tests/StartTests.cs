@@ -30,7 +30,8 @@ public class StartTests
         item.HomeTelephoneNumber = "0 (544) 222 33 44";
         Form contact = window.OpenContact(item);
 
-        var messages = TestHost.Run(() => { contact.Show(); System.Windows.Forms.Application.DoEvents(); });
+        contact.Show();
+        var messages = TestHost.Run(System.Windows.Forms.Application.DoEvents);
 
         Assert.Equal("Obveto SMS Gönder", contact.Controls[0].Controls.OfType<TabPage>().Last().Text);
         Assert.Equal(new object[] { "5321112233", "5442223344" }, TestHost.Find<ComboBox>(contact, "_gsmnumbers").Items.Cast<object>());

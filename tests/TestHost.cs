@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Code;
 using Microsoft.Office.Interop.Outlook;
@@ -87,23 +88,37 @@ static class TestHost
     public static List<string> Run(System.Action action, Action<Form> use = null)
     {
         List<string> messages = new List<string>();
+        ExceptionDispatchInfo failure = null;
         HashSet<Form> seen = new HashSet<Form>(System.Windows.Forms.Application.OpenForms.Cast<Form>());
+        Dictionary<Form, int> ticks = new Dictionary<Form, int>();
         Timer timer = new Timer { Interval = 50 };
         timer.Tick += delegate
         {
             foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Visible && !seen.Contains(f)).ToList())
             {
-                seen.Add(form);
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 if (text != null)
                 {
+                    seen.Add(form);
                     messages.Add((string)text.GetValue(form));
                     form.DialogResult = DialogResult.OK;
                     continue;
                 }
-                System.Windows.Forms.Application.DoEvents();
-                if (use != null)
-                    use(form);
+                // A few ticks later, so that what the form's Load queued has run, as a user acts
+                // after the form is shown.
+                ticks[form] = ticks.ContainsKey(form) ? ticks[form] + 1 : 1;
+                if (ticks[form] < 4)
+                    continue;
+                seen.Add(form);
+                try
+                {
+                    if (use != null)
+                        use(form);
+                }
+                catch (System.Exception ex)
+                {
+                    failure = failure ?? ExceptionDispatchInfo.Capture(ex);
+                }
                 form.Close();
             }
         };
@@ -116,6 +131,8 @@ static class TestHost
         {
             timer.Dispose();
         }
+        if (failure != null)
+            failure.Throw();
         return messages;
     }
 

@@ -45,7 +45,8 @@ namespace OutlookHost
                             Ribbon.Items.Add(menuItem);
                         }
             ToolStripMenuItem outlook = new ToolStripMenuItem("Outlook");
-            outlook.DropDownItems.Add("Outlook Kayıtları (wins.contacts_outlook)", null, delegate { new wins.contacts_outlook().ShowDialog(); });
+            // The ribbon's button for wins.contacts_outlook is disabled; this entry clicks it anyway.
+            outlook.DropDownItems.Add("Outlook Kayıtları (wins.contacts_outlook)", null, delegate { Globals.Ribbons.Ribbon1.button4.PerformClick(); });
             outlook.DropDownItems.Add("Kişileri yenile", null, delegate { ListContacts(); });
             Ribbon.Items.Insert(0, outlook);
             contacts.DoubleClick += delegate { if (contacts.SelectedItem != null) OpenContact(((Entry)contacts.SelectedItem).Item).Show(); };
