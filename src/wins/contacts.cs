@@ -79,6 +79,8 @@ namespace wins
                 dataGridView1.Rows.Add(c.contactId, c.gsmno, c.firstname, c.lastname, c.email);
             }
             _ts.Text = string.Format(languageCnt.getValue("{0} kayıt listelendi"), contactList.Count);
+            // The first row is selected while its cells are still empty, so its detail is read now.
+            dataGridView1_SelectionChanged(dataGridView1, EventArgs.Empty);
         }
 
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)

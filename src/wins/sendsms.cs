@@ -38,6 +38,8 @@ namespace wins
                 _source.Items.Add(folder);
             }
             _source.SelectedIndex = 0;
+            // Logs in again so a remembered account shows its current credit and originators.
+            Globals.SMSUser = SMSHelper.login(Globals.SMSUser.username, Globals.SMSUser.vendorcode, Globals.SMSUser.password);
             foreach (string s in Globals.SMSUser.originators)
             {
                 _originator.Items.Add(s);

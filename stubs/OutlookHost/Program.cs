@@ -66,7 +66,7 @@ namespace OutlookHost
         /// <summary>A contact's window: its numbers, and each form region of the add-in as a page.</summary>
         public Form OpenContact(ContactItem item)
         {
-            Form window = new Form { Text = item.FirstName + " " + item.LastName + " - Kişi", Width = 600, Height = 430 };
+            Form window = new Form { Text = item.FirstName + " " + item.LastName + " - Kişi", Width = 620, Height = 450 };
             TabControl pages = new TabControl { Dock = DockStyle.Fill };
             TabPage general = new TabPage("Kişi");
             general.Controls.Add(new Label
