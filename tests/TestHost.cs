@@ -107,7 +107,7 @@ static class TestHost
                 // A few ticks later, so that what the form's Load queued has run, as a user acts
                 // after the form is shown.
                 ticks[form] = ticks.ContainsKey(form) ? ticks[form] + 1 : 1;
-                if (ticks[form] < 4)
+                if (ticks[form] < 10)
                     continue;
                 seen.Add(form);
                 try
