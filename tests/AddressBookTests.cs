@@ -60,7 +60,6 @@ public class AddressBookTests
         });
 
         Assert.Equal(new[] { "Kayıtlarınız Obveto Web Kayıtlarınıza aktarıldı." }, messages);
-        Globals.Token = new Worker().getToken("demo", "1001", "demo123").token;
         Group group = new Worker().getGroups(true).Groups.Single();
         Assert.Equal("Bayiler", group.name);
         Assert.Equal(3, group.count);
