@@ -65,11 +65,14 @@ public class MessagingTests
             TestHost.Find<NumericUpDown>(form, "_smsPerPacket").Value = 2;
             TestHost.Find<Code.controls.ExDateTimePicker>(form, "_senddate").Value = at;
             Send(form, 3, "Kampanya");
+            TestHost.Find<RadioButton>(form, "_sendNow").Checked = true;
+            Send(form, 3, "Kampanya");
         });
 
-        Assert.Equal(new[] { 2, 2, 1 }, TestHost.Service.Packets.Select(p => p.Messages.Count));
-        Assert.Equal(new[] { 0.0, 1.0, 2.0 }, TestHost.Service.Packets.Select(p => (p.SendDate - TestHost.Service.Packets[0].SendDate).TotalMinutes));
+        Assert.Equal(new[] { 2, 2, 1, 5 }, TestHost.Service.Packets.Select(p => p.Messages.Count));
+        Assert.Equal(new[] { 0.0, 1.0, 2.0 }, TestHost.Service.Packets.Take(3).Select(p => (p.SendDate - TestHost.Service.Packets[0].SendDate).TotalMinutes));
         Assert.Equal(at.ToString("ddMMyyyyHHmm"), TestHost.Service.Packets[0].SendDate.ToString("ddMMyyyyHHmm"));
+        Assert.InRange(TestHost.Service.Packets[3].SendDate, DateTime.Now.AddMinutes(-2), DateTime.Now);
     }
 
     [Fact]
@@ -119,24 +122,35 @@ public class MessagingTests
     [Fact]
     public void TheReportListsPacketsAndOnePacketsNumbers()
     {
-        SMSList list = new SMSList();
-        list.add("905321112233", "Merhaba");
-        SMSHelper.sendSMS(list.save(DateTime.Now.AddMinutes(-5), "DUYURU", 0, 0, 0).Single());
+        foreach (string gsmno in new[] { "905321112233", "905441112233" })
+        {
+            SMSList list = new SMSList();
+            list.add(gsmno, "Merhaba");
+            SMSHelper.sendSMS(list.save(DateTime.Now.AddMinutes(-5), "DUYURU", 0, 0, 0).Single());
+        }
         string[] packet = null;
-        string[] numbers = null;
+        string[] first = null, second = null;
+        int rowsLeft = -1;
 
         TestHost.Ribbon(window, "Raporlar", "SMS Raporları", form =>
         {
+            DataGridView packets = TestHost.Find<DataGridView>(form, "dataGridView1");
+            Func<string[]> numbers = () => TestHost.Find<DataGridView>(form, "dataGridView2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value).ToArray();
             TestHost.Find<ComboBox>(form, "_originator").SelectedItem = "DUYURU";
             TestHost.Press(form, "button1");
-            DataGridView packets = TestHost.Find<DataGridView>(form, "dataGridView1");
             packet = packets.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
-            packets.CurrentCell = packets.Rows[0].Cells[1];
-            numbers = TestHost.Find<DataGridView>(form, "dataGridView2").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
+            first = numbers();
+            packets.CurrentCell = packets.Rows[1].Cells[1];
+            second = numbers();
+            TestHost.Find<ComboBox>(form, "_originator").SelectedItem = "FIRMA";
+            TestHost.Press(form, "button1");
+            rowsLeft = packets.Rows.Count + numbers().Length;
         });
 
         Assert.Equal(new[] { "1", "DUYURU", "1", "Gönderildi" }, packet.Where((v, i) => i != 1));
-        Assert.Equal(new[] { "5321112233", "Gönderildi" }, numbers);
+        Assert.Equal(new[] { "5321112233 Gönderildi" }, first);
+        Assert.Equal(new[] { "5441112233 Gönderildi" }, second);
+        Assert.Equal(0, rowsLeft);
     }
 
     [Fact]

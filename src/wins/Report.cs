@@ -48,10 +48,13 @@ namespace wins
                 return;
             }
             dataGridView1.Rows.Clear();
+            dataGridView2.Rows.Clear();
             foreach (PacketInfo p in result.Packets)
             {
                 dataGridView1.Rows.Add(p.packetid, p.senddate.ToString("dd.MM.yyyy HH:mm"), p.originator, p.smscount, p.statusString);
             }
+            // The first row is selected while its cells are still empty, so its numbers are read now.
+            dataGridView1_SelectionChanged(dataGridView1, EventArgs.Empty);
         }
 
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)

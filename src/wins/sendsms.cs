@@ -105,7 +105,7 @@ namespace wins
                 return;
             }
             int sendType = _sendTimed.Checked ? 1 : 0;
-            List<string> packets = smslist.save(_senddate.Value, Convert.ToString(_originator.SelectedItem), sendType, Convert.ToInt32(_smsPerPacket.Value), Convert.ToInt32(_packetPerMinute.Value));
+            List<string> packets = smslist.save(sendType == 0 ? DateTime.Now : _senddate.Value, Convert.ToString(_originator.SelectedItem), sendType, Convert.ToInt32(_smsPerPacket.Value), Convert.ToInt32(_packetPerMinute.Value));
             foreach (string packet in packets)
             {
                 int cnt = 0;
