@@ -71,15 +71,16 @@ public class AddressBookTests
         TestHost.Login();
         Globals.Token = new Worker().getToken("demo", "1001", "demo123").token;
         Worker worker = new Worker();
-        List<Group> groups = worker.addGroups(new GroupHelper { Groups = new List<Group> { new Group { name = "Bayiler" }, new Group { name = "Müşteriler" } } }).Groups;
+        List<Group> groups = worker.addGroups(new GroupHelper { Groups = new List<Group> { new Group { name = "Bayiler" }, new Group { name = "Müşteriler" }, new Group { name = "Boş Grup" } } }).Groups;
         worker.saveContact(new ContactSync
         {
             GroupId = groups[0].groupId,
             Contacts = new List<ContactInfo> { new ContactInfo { firstname = "Ali", lastname = "Yılmaz", gsmno = "5321112233" }, new ContactInfo { firstname = "Can", lastname = "Demir", gsmno = "5441112233" } }
         });
         worker.saveContact(new ContactSync { Contacts = new List<ContactInfo> { new ContactInfo { firstname = "Ece", gsmno = "5551112233" } } });
-        List<string> all = null, lastnames = null, afterDrop = null;
+        List<string> all = null, lastnames = null, afterDrop = null, refused = new List<string>();
         int customers = 0;
+        string emptyDetail = null;
 
         TestHost.Ribbon(window, "Adres Defteri", "Kayıtlar", form =>
         {
@@ -100,6 +101,12 @@ public class AddressBookTests
             TestHost.Press(form, "button3");
             afterDrop = Column(form, "dataGridView1", "_firstname");
 
+            groupList.SelectedIndex = 3;
+            emptyDetail = TestHost.Find<TextBox>(form, "_firstnameBox").Text;
+            TestHost.Find<TextBox>(form, "_firstnameBox").Text = "Hayalet";
+            foreach (string button in new[] { "button1", "button2", "button3" })
+                refused.AddRange(TestHost.Press(form, button));
+
             groupList.SelectedIndex = 0;
             TestHost.Press(form, "button4");
             TestHost.Press(form, "button4");
@@ -109,6 +116,9 @@ public class AddressBookTests
         Assert.Equal(new[] { "Öztürk", "Demir" }, lastnames);
         Assert.Equal(1, customers);
         Assert.Equal(new[] { "Can" }, afterDrop);
+        Assert.Equal("", emptyDetail);
+        Assert.Equal(new[] { "Önce bir kayıt seçiniz.", "Önce bir kayıt ve bir grup seçiniz.", "Önce bir grup ve bir kayıt seçiniz." }, refused);
+        Assert.DoesNotContain("Hayalet", worker.getContact(-1, new Dictionary<string, string>(), 0, 10).Contacts.Select(c => c.firstname));
         MAPIFolder obveto = TestHost.Contacts.Folders.Single(f => f.Name == "Obveto");
         Assert.Equal(new[] { "Ali Öztürk 5321112233", "Can Demir 5441112233", "Ece  5551112233" }, obveto.Items.Select(c => c.FirstName + " " + c.LastName + " " + c.MobileTelephoneNumber));
     }
@@ -124,11 +134,13 @@ public class AddressBookTests
         TestHost.AddContact(second, "Alican", "Y", null, "ali@example.com");
         TestHost.AddContact(second, "Can", "Demir", null);
         TestHost.AddContact(second, "Ece", "Kara", null);
+        TestHost.AddContact(TestHost.Contacts, null, null, "5551112233").CompanyName = "Acar Nakliyat";
+        TestHost.AddContact(second, null, null, null).CompanyName = "Bora Gıda";
 
         List<ContactInfo> merged = new Code.outlook.Contacts().getSyncList(new ToolStripProgressBar(), new ToolStripStatusLabel(), new Code.outlook.Folder().getContactFolders()).Values.Last();
 
-        Assert.Equal(new[] { "ACME", "Demir Ltd", null }, merged.Select(c => c.company));
-        Assert.Equal(new[] { "5321112233", "5441112233", "" }, merged.Select(c => c.gsmno));
+        Assert.Equal(new[] { "ACME", "Demir Ltd", null, "Bora Gıda" }, merged.Select(c => c.company));
+        Assert.Equal(new[] { "5321112233", "5441112233", "", "" }, merged.Select(c => c.gsmno));
     }
 
     [Fact]
@@ -152,6 +164,8 @@ public class AddressBookTests
     [Fact]
     public void ListWithCheckExistsReportsWhichNumbersTheServiceHolds()
     {
+        TestHost.AddContact(TestHost.Contacts, "Ofis", "", "0212 555 00 00");
+        Assert.Empty(new Code.outlook.Contacts().List(ContactType.DefaultContacts, null, null, null, true));
         TestHost.AddContact(TestHost.Contacts, "Ali", "Yılmaz", "0532 111 22 33");
         TestHost.AddContact(TestHost.Contacts, "Can", "Demir", "0544 111 22 33");
         Globals.Token = new Worker().getToken("demo", "1001", "demo123").token;

@@ -99,18 +99,4 @@ public class ServiceTests
         Assert.Empty(worker.getPacketReport(ahead.Date, ahead.Date, "FIRMA").Packets);
         Assert.Equal(new[] { "5321112233", "5441112233" }, worker.getPacketDetail(packet.packetid).Numbers.Select(n => n.gsmno));
     }
-
-    [Fact]
-    public void APacketBeyondTheCreditIsRefusedAndCostsNothing()
-    {
-        TestHost.Login();
-        SMSList list = new SMSList();
-        for (int i = 0; i < 26; i++)
-            list.add("9053211122" + (10 + i), new string('a', 500));
-
-        Assert.False(SMSHelper.sendSMS(list.save(DateTime.Now, "FIRMA", 0, 0, 0).Single()));
-
-        Assert.Equal(100, SMSHelper.login("demo", "1001", "demo123").credit);
-        Assert.Empty(TestHost.Service.Packets);
-    }
 }

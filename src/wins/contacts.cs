@@ -19,7 +19,7 @@ namespace wins
         /// </summary>
         private List<ContactInfo> contactList = new List<ContactInfo>();
         /// <summary>
-        /// The detail of the selected row; null until a row is selected.
+        /// The detail of the selected row; null while no row is selected.
         /// </summary>
         private ContactInfo selected;
 
@@ -87,6 +87,8 @@ namespace wins
         {
             if (dataGridView1.CurrentRow == null || dataGridView1.CurrentRow.Cells["_contactId"].Value == null)
             {
+                selected = null;
+                _firstnameBox.Text = _lastnameBox.Text = _gsmnoBox.Text = _emailBox.Text = "";
                 return;
             }
             ResponseContact result = worker.getContactDetail(Convert.ToInt32(dataGridView1.CurrentRow.Cells["_contactId"].Value));

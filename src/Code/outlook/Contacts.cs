@@ -371,12 +371,13 @@ namespace Code.outlook
                 List<Code.api.ContactInfo> result = new List<Code.api.ContactInfo>();
                 {
                     // When checking, the result holds only entries the service echoed back, in the
-                    // service's order, and is empty when the response code is not 0.
+                    // service's order, and is empty when the response code is not 0 or, for no
+                    // numbers, there is no response.
                     if (checkExists)
                     {
                         Code.api.Worker w = new Code.api.Worker();
                         Code.api.ResponseGSMCheck response = w.checkGSM(contactsTemp);
-                        if (response.Response.code == 0)
+                        if (response.Response != null && response.Response.code == 0)
                         {
                             Code.api.ContactInfo main;
                             foreach (Code.api.GSMCheck check in response.GSMList)
@@ -451,7 +452,7 @@ namespace Code.outlook
 
         /// <summary>
         /// Copies into x every empty field that a matching record has; a match is equal email, or
-        /// equal first and last name.
+        /// equal first and last name when there is a name.
         /// </summary>
         private ContactInfo checkAndMarge(ContactInfo x, Dictionary<ListItem, List<ContactInfo>> myContactList)
         {
@@ -463,13 +464,13 @@ namespace Code.outlook
                 foreach (Code.api.ContactInfo main in myMainContacts)
                 {
                     check = false;
-                    // An email matches only when there is one, so two contacts that both lack
-                    // an email are matched by name alone.
+                    // An email or a name matches only when there is one, so two contacts that
+                    // both lack an email are matched by name alone, and two nameless ones not.
                     if (!string.IsNullOrEmpty(x.email) && x.email == main.email)
                     {
                         check = true;
                     }
-                    else if (x.firstname == main.firstname && x.lastname == main.lastname)
+                    else if ((!string.IsNullOrEmpty(x.firstname) || !string.IsNullOrEmpty(x.lastname)) && x.firstname == main.firstname && x.lastname == main.lastname)
                     {
                         check = true;
                     }
