@@ -120,7 +120,7 @@ public class AddressBookTests
         Assert.Equal(new[] { "Önce bir kayıt seçiniz.", "Önce bir kayıt ve bir grup seçiniz.", "Önce bir grup ve bir kayıt seçiniz." }, refused);
         Assert.DoesNotContain("Hayalet", worker.getContact(-1, new Dictionary<string, string>(), 0, 10).Contacts.Select(c => c.firstname));
         MAPIFolder obveto = TestHost.Contacts.Folders.Single(f => f.Name == "Obveto");
-        Assert.Equal(new[] { "Ali Öztürk 5321112233", "Can Demir 5441112233", "Ece  5551112233" }, obveto.Items.Select(c => c.FirstName + " " + c.LastName + " " + c.MobileTelephoneNumber));
+        Assert.Equal(new[] { "Ali Öztürk 5321112233", "Can Demir 5441112233", "Ece  5551112233" }, obveto.Items.OfType<ContactItem>().Select(c => c.FirstName + " " + c.LastName + " " + c.MobileTelephoneNumber));
     }
 
     [Fact]

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Xml.Serialization;
 
 namespace Microsoft.Office.Interop.Outlook
@@ -101,6 +102,7 @@ namespace Microsoft.Office.Interop.Outlook
         public string EntryID = Guid.NewGuid().ToString("N");
         public OlItemType DefaultItemType = OlItemType.olContactItem;
         public Folders Folders = new Folders();
+        [XmlArrayItem(typeof(ContactItem)), XmlArrayItem(typeof(DistListItem))]
         public Items Items = new Items();
         [XmlIgnore] public string StoreID;
         [XmlIgnore] internal Application Application;
@@ -111,7 +113,7 @@ namespace Microsoft.Office.Interop.Outlook
             StoreID = storeID;
             Folders.Owner = this;
             Items.Owner = this;
-            foreach (ContactItem item in Items)
+            foreach (ContactItem item in Items.OfType<ContactItem>())
                 item.Parent = this;
             foreach (MAPIFolder sub in Folders)
                 sub.Link(application, storeID);
@@ -134,7 +136,8 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    public class Items : List<ContactItem>
+    /// <summary>What a folder holds: contacts, and distribution lists that are not contacts.</summary>
+    public class Items : List<OutlookItem>
     {
         internal MAPIFolder Owner;
 
@@ -146,7 +149,14 @@ namespace Microsoft.Office.Interop.Outlook
         }
     }
 
-    public class ContactItem
+    public abstract class OutlookItem { }
+
+    public class DistListItem : OutlookItem
+    {
+        public string DLName;
+    }
+
+    public class ContactItem : OutlookItem
     {
         [XmlIgnore] public MAPIFolder Parent;
         public string FirstName, LastName, CompanyName, JobTitle, WebPage;

@@ -59,7 +59,7 @@ namespace OutlookHost
         void ListContacts()
         {
             contacts.Items.Clear();
-            foreach (ContactItem item in addIn.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderContacts).Items)
+            foreach (ContactItem item in addIn.Application.Session.GetDefaultFolder(OlDefaultFolders.olFolderContacts).Items.OfType<ContactItem>())
                 contacts.Items.Add(new Entry { Item = item });
         }
 
