@@ -49,6 +49,7 @@ public class AddressBookTests
         TestHost.AddContact(dealers, "Can", "Demir", "0544 111 22 33");
         TestHost.AddContact(dealers, "Ece", "Kara", "0555 111 22 33");
         TestHost.AddContact(dealers, "Ofis", "", "0212 555 00 00");
+        dealers.Items.Insert(0, new DistListItem { DLName = "Ekip" });
         List<string> messages = null;
 
         TestHost.Run(() => window.Ribbon.Items.OfType<ToolStripMenuItem>().First().DropDownItems[0].PerformClick(), form =>
@@ -152,6 +153,7 @@ public class AddressBookTests
         landline.PrimaryTelephoneNumber = "0212 555 00 00";
         TestHost.AddContact(TestHost.Contacts, "Ece", "Kara", "+90 555 111 22 33");
         TestHost.AddContact(TestHost.Contacts, "Ofis", "", "0212 555 00 00");
+        TestHost.Contacts.Items.Insert(0, new DistListItem { DLName = "Aile" });
 
         List<ListItem> items = new Code.outlook.Contacts().ListForSelect(ContactType.DefaultContacts, new ToolStripProgressBar(), new ToolStripStatusLabel(), null, new Language(null));
         List<ContactInfo> listed = new Code.outlook.Contacts().List(ContactType.DefaultContacts, null, null, null, false);

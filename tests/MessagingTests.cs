@@ -57,6 +57,7 @@ public class MessagingTests
         MAPIFolder dealers = TestHost.Contacts.Folders.Add("Bayiler", OlDefaultFolders.olFolderContacts);
         for (int i = 0; i < 5; i++)
             TestHost.AddContact(dealers, "Bayi", i.ToString(), "053211122" + i + "0");
+        dealers.Items.Insert(0, new DistListItem { DLName = "Bayi listesi" });
         DateTime at = DateTime.Now.AddDays(1);
 
         TestHost.Ribbon(window, "Mesajlaşma", "SMS İşlemleri", form =>

@@ -35,9 +35,8 @@ namespace Code.outlook
             HashSet<string> contactsTemp = new HashSet<string>();
             Int32 i = 0;
             double rate;
-            // The loop variable is typed ContactItem, so a distribution list or other item kind in
-            // the folder makes the cast throw.
-            foreach (ContactItem olCont in contactsFolder.Items)
+            // Only contact items are read; a distribution list or other item kind is skipped.
+            foreach (ContactItem olCont in contactsFolder.Items.OfType<ContactItem>())
             {
                 // Progress is computed before the increment, so it reads 0 on the first item and
                 // never reaches 100 inside the loop.
@@ -179,7 +178,7 @@ namespace Code.outlook
             HashSet<string> contactsTemp = new HashSet<string>();
             Int32 i = 0;
             double rate;
-            foreach (ContactItem olCont in contactsFolder.Items)
+            foreach (ContactItem olCont in contactsFolder.Items.OfType<ContactItem>())
             {
                 rate = Convert.ToDouble(Convert.ToDouble(i) / Convert.ToDouble(contactsFolder.Items.Count));
                 if (rate >= 1)
@@ -301,7 +300,7 @@ namespace Code.outlook
             // Keyed by the 10-digit number; the first contact holding a number wins and later ones
             // are discarded.
             Dictionary<string, Code.api.ContactInfo> contactsTemp = new Dictionary<string, Code.api.ContactInfo>();
-            foreach (ContactItem olCont in contactsFolder.Items)
+            foreach (ContactItem olCont in contactsFolder.Items.OfType<ContactItem>())
             {
                 myContact = new Code.api.ContactInfo();
                 myContact.address = olCont.HomeAddress;
@@ -590,7 +589,7 @@ namespace Code.outlook
             Explorer currentExplorer = oApp.ActiveExplorer();
             MAPIFolder contactsFolder = oApp.Session.GetFolderFromID(folderId);
             Code.api.ContactInfo myContact;
-            foreach (ContactItem olCont in contactsFolder.Items)
+            foreach (ContactItem olCont in contactsFolder.Items.OfType<ContactItem>())
             {
                 myContact = new Code.api.ContactInfo();
                 myContact.address = olCont.HomeAddress;
