@@ -50,12 +50,18 @@ public class AddressBookTests
         TestHost.AddContact(dealers, "Ece", "Kara", "0555 111 22 33");
         TestHost.AddContact(dealers, "Ofis", "", "0212 555 00 00");
         dealers.Items.Insert(0, new DistListItem { DLName = "Ekip" });
+        TestHost.AddContact(TestHost.Contacts, "Deniz", "Ak", "0533 111 22 33");
+        TestHost.AddContact(TestHost.Contacts, "Efe", "Su", "0533 222 33 44");
         List<string> messages = null;
 
         TestHost.Run(() => window.Ribbon.Items.OfType<ToolStripMenuItem>().First().DropDownItems[0].PerformClick(), form =>
         {
             ComboBox folders = TestHost.Find<ComboBox>(form, "_groupList");
-            folders.SelectedIndex = folders.Items.Cast<ListItem>().ToList().FindIndex(f => f.Key == "Bayiler");
+            int index = folders.Items.Cast<ListItem>().ToList().FindIndex(f => f.Key == "Bayiler");
+            folders.SelectedIndex = index;
+            // Bayiler is chosen again while Kişiler is still being listed.
+            folders.BeginInvoke(new MethodInvoker(() => folders.SelectedIndex = index));
+            folders.SelectedIndex = 0;
             Assert.Equal(3, TestHost.Find<DataGridView>(form, "dataGridView1").Rows.Count);
             messages = TestHost.Press(form, "button1");
         });

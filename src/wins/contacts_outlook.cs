@@ -73,6 +73,7 @@ namespace wins
                 List<ContactInfo> contacts = contactList[selected];
                 dataGridView1.Rows.Clear();
                 sendlist = new List<ContactInfo>();
+                List<ContactInfo> shown = sendlist;
                 int i;
                 foreach (ContactInfo ci in contacts)
                 {
@@ -93,6 +94,11 @@ namespace wins
 
                         _ts.Text = String.Format(languageCnt.getValue("Sorgu sorunucu listeleniyor - {0:p}"), (Convert.ToDouble(i) / Convert.ToDouble(contacts.Count)));
                         Application.DoEvents();
+                        // A group chosen meanwhile has listed its own rows and export list.
+                        if (sendlist != shown)
+                        {
+                            return;
+                        }
                     }
                 }
             }
