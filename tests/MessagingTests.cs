@@ -82,18 +82,22 @@ public class MessagingTests
         TestHost.AddContact(TestHost.Contacts, "Ali", "Yılmaz", "0532 111 22 33");
         TestHost.AddContact(TestHost.Contacts, "Can", "Demir", "0544 111 22 33");
         TestHost.Service.Accounts[0].credit = 1;
-        List<string> none = null, empty = null, poor = null;
+        List<string> none = null, empty = null, poor = null, refused = null;
 
         TestHost.Ribbon(window, "Mesajlaşma", "SMS İşlemleri", form =>
         {
             none = Send(form, 1, "Merhaba");
             empty = Send(form, 0, " ");
             poor = Send(form, 0, "Merhaba");
+            TestHost.Service.Accounts[0].credit = 100;
+            TestHost.Service.Accounts[0].originators.Remove("FIRMA");
+            refused = Send(form, 0, "Merhaba");
         });
 
         Assert.Equal(new[] { "Gönderilecek kişi seçilmedi." }, none);
         Assert.Equal(new[] { "Mesaj metni boş olamaz." }, empty);
         Assert.Equal(new[] { new Language(null).getError(97, "") }, poor);
+        Assert.Equal(new[] { "SMS gönderim işlemi başarısız oldu." }, refused);
         Assert.Empty(TestHost.Service.Packets);
     }
 
@@ -168,6 +172,17 @@ public class MessagingTests
         Assert.Equal("SMS gönderim işlemi tamamlandı.", messages.Last());
         Assert.Equal(new[] { "5321112233" }, TestHost.Service.Packets.Single().Messages.Select(m => m.Key));
         Assert.Equal(98, SMSHelper.login("demo", "1001", "demo123").credit);
+        TestHost.Service.Accounts[0].originators.Clear();
+        Assert.Equal("SMS gönderim işlemi başarısız oldu.", TestHost.Press(contact, "button1").Last());
         contact.Close();
+
+        // A contact without a mobile number, for an account without originators.
+        Form office = window.OpenContact(TestHost.AddContact(TestHost.Contacts, "Ofis", "", "0212 555 00 00"));
+        office.Show();
+        TestHost.Run(System.Windows.Forms.Application.DoEvents);
+        Assert.Equal(DateTime.Today, TestHost.Find<Code.controls.ExDateTimePicker>(office, "_senddate").Value.Date);
+        Assert.Equal(new[] { "Gönderilecek kişi seçilmedi." }, TestHost.Press(office, "button1"));
+        Assert.Single(TestHost.Service.Packets);
+        office.Close();
     }
 }

@@ -14,7 +14,6 @@ namespace Outlook2010
         
         /// <summary>
         /// Logs in again with the stored credentials to refresh credit and sender names.
-        /// SelectedIndex 0 throws if the account has no originators.
         /// </summary>
         private void LoadUserInfo()
         {
@@ -27,7 +26,10 @@ namespace Outlook2010
                 {
                     _originator.Items.Add(s);
                 }
-                _originator.SelectedIndex = 0;
+                if (_originator.Items.Count > 0)
+                {
+                    _originator.SelectedIndex = 0;
+                }
                 _senddate.Value = DateTime.Now;
             }
             else
@@ -87,6 +89,11 @@ namespace Outlook2010
 
         private void button1_Click(object sender, EventArgs e)
         {
+            if (_gsmnumbers.SelectedItem == null)
+            {
+                MessageBox.Show(languageCnt.getValue("Gönderilecek kişi seçilmedi."));
+                return;
+            }
             // Logs in fresh so the credit check uses the current balance; a failed login returns
             // silently.
             Globals.SMSUser = Code.SMSHelper.login(Globals.SMSUser.username, Globals.SMSUser.vendorcode, Globals.SMSUser.password);
@@ -112,21 +119,23 @@ namespace Outlook2010
                 // sendType 0 makes save ignore the 1000 and 0 given here and use 30000 messages
                 // per packet with no delay.
                 System.Collections.Generic.List<string> gonderilecekPaketler = smslist.save(_senddate.Value, Convert.ToString(_originator.SelectedItem), 0, 1000, 0);
+                bool sent = true;
                 foreach (string packet in gonderilecekPaketler)
                 {
                     int cnt = 0;
-                    // Each packet is tried up to five times (cnt 0 to 4) then dropped; the
-                    // completion message is shown whether or not every packet went through.
+                    // Each packet is tried up to five times (cnt 0 to 4); one that still fails
+                    // turns the completion message into a failure message.
                     while (!Code.SMSHelper.sendSMS(packet))
                     {
                         if (cnt > 3)
                         {
+                            sent = false;
                             break;
                         }
                         cnt++;
                     }
                 }
-                MessageBox.Show(languageCnt.getKeyword("SMS gönderim işlemi tamamlandı."));
+                MessageBox.Show(languageCnt.getKeyword(sent ? "SMS gönderim işlemi tamamlandı." : "SMS gönderim işlemi başarısız oldu."));
             }
         }
     }

@@ -106,6 +106,7 @@ namespace wins
             }
             int sendType = _sendTimed.Checked ? 1 : 0;
             List<string> packets = smslist.save(sendType == 0 ? DateTime.Now : _senddate.Value, Convert.ToString(_originator.SelectedItem), sendType, Convert.ToInt32(_smsPerPacket.Value), Convert.ToInt32(_packetPerMinute.Value));
+            bool sent = true;
             foreach (string packet in packets)
             {
                 int cnt = 0;
@@ -114,6 +115,7 @@ namespace wins
                 {
                     if (cnt > 3)
                     {
+                        sent = false;
                         break;
                     }
                     cnt++;
@@ -121,7 +123,7 @@ namespace wins
             }
             Globals.SMSUser = SMSHelper.login(Globals.SMSUser.username, Globals.SMSUser.vendorcode, Globals.SMSUser.password);
             _credit.Text = string.Format(languageCnt.NumericFormat, Globals.SMSUser.credit);
-            MessageBox.Show(languageCnt.getKeyword("SMS gönderim işlemi tamamlandı."));
+            MessageBox.Show(languageCnt.getKeyword(sent ? "SMS gönderim işlemi tamamlandı." : "SMS gönderim işlemi başarısız oldu."));
         }
     }
 }
