@@ -48,8 +48,8 @@ namespace Code.api
         static String GetContactDetailURL = URL + "contact/{1}?token={0}";
         static String CheckGsmList = URL + "contact/checkgsm?token={0}";
         /// <summary>
-        /// Dates go into {1} and {2} as yyyy-MM-dd, and the originator goes into {3} exactly as
-        /// given.
+        /// Dates go into {1} and {2} as yyyy-MM-dd, and the originator goes into {3} escaped for
+        /// a query string.
         /// </summary>
         static String PacketURL = URL + "report/?token={0}&startdate={1}&enddate={2}&originator={3}";
         static String PacketDetail = URL + "report/{1}?token={0}";
@@ -351,7 +351,7 @@ namespace Code.api
              
                 // Only the date part is sent, so the time of day in startDate and enddate is
                 // ignored.
-                String path = String.Format(PacketURL, Globals.Token, startDate.ToString("yyyy-MM-dd"), enddate.ToString("yyyy-MM-dd"), originator);
+                String path = String.Format(PacketURL, Globals.Token, startDate.ToString("yyyy-MM-dd"), enddate.ToString("yyyy-MM-dd"), Uri.EscapeDataString(originator ?? ""));
 
                 String result = HTTPPoster.myWebRequest(HTTPPoster.Method.GET, path);
                 ResponseReportPacket rc = Newtonsoft.Json.JsonConvert.DeserializeObject<ResponseReportPacket>(result);
