@@ -495,8 +495,9 @@ namespace Code.api
             }
             catch (Exception ex)
             {
-                // Errors report the number as not listed.
-                return false;
+                // Errors report the number as listed, as any reply other than "0" does, so no
+                // message goes to a number that could not be checked.
+                return true;
             }
         }
         #endregion
