@@ -490,8 +490,7 @@ namespace Code.api
                 String result = HTTPPoster.myWebRequest(HTTPPoster.Method.GET, path);
                 // The reply is compared as raw text, not parsed as JSON. Only the exact body "0"
                 // means not listed, and any other body counts as listed.
-                Boolean r = (result == "0") ? false : true;
-                return r;
+                return result != "0";
             }
             catch (Exception ex)
             {
