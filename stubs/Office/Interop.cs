@@ -13,8 +13,6 @@ namespace Microsoft.Office.Interop.Outlook
     public enum OlGender { olUnspecified = 0, olFemale = 1, olMale = 2 }
     public enum OlItemType { olMailItem = 0, olContactItem = 2 }
 
-    public class Explorer { }
-
     public class Application
     {
         readonly string path;
@@ -41,8 +39,6 @@ namespace Microsoft.Office.Interop.Outlook
             Session = new NameSpace(this, box);
             Save();
         }
-
-        public Explorer ActiveExplorer() { return new Explorer(); }
 
         internal void Save()
         {

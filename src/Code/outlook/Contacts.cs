@@ -4,11 +4,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Outlook2010;
-using System.Security.Cryptography;
 using Code;
 using Code.api;
 using Code.business;
-using System.Xml.Serialization;
 using Application = System.Windows.Forms.Application;
 
 namespace Code.outlook
@@ -28,7 +26,6 @@ namespace Code.outlook
         {
             List<ListItem> result = new List<ListItem>();
             Microsoft.Office.Interop.Outlook.Application oApp = Globals.ThisAddIn.Application;
-            Explorer currentExplorer = oApp.ActiveExplorer();
             MAPIFolder contactsFolder = oApp.Session.GetFolderFromID(folderId);
             _ts.Text = languageCnt.getValue("Kayıtlar okunuyor");
             Code.api.ContactInfo myContact;
@@ -40,7 +37,7 @@ namespace Code.outlook
             {
                 // Progress is computed before the increment, so it reads 0 on the first item and
                 // never reaches 100 inside the loop.
-                rate = Convert.ToDouble(Convert.ToDouble(i) / Convert.ToDouble(contactsFolder.Items.Count));
+                rate = Convert.ToDouble(i) / contactsFolder.Items.Count;
                 if (rate >= 1)
                 {
                     rate = 1;
@@ -147,7 +144,7 @@ namespace Code.outlook
                     }
                 }
             }
-            _ts.Text = String.Format(languageCnt.getValue("Kayıtlar hazırlandı"));
+            _ts.Text = languageCnt.getValue("Kayıtlar hazırlandı");
             return result;
         }
 
@@ -159,7 +156,6 @@ namespace Code.outlook
         {
             List<ListItem> result = new List<ListItem>();
             Microsoft.Office.Interop.Outlook.Application oApp = Globals.ThisAddIn.Application;
-            Explorer currentExplorer = oApp.ActiveExplorer();
             MAPIFolder contactsFolder = null;
             _ts.Text = languageCnt.getValue("Kayıtlar okunuyor");
             Code.api.ContactInfo myContact;
@@ -180,7 +176,7 @@ namespace Code.outlook
             double rate;
             foreach (ContactItem olCont in contactsFolder.Items.OfType<ContactItem>())
             {
-                rate = Convert.ToDouble(Convert.ToDouble(i) / Convert.ToDouble(contactsFolder.Items.Count));
+                rate = Convert.ToDouble(i) / contactsFolder.Items.Count;
                 if (rate >= 1)
                 {
                     rate = 1;
@@ -270,7 +266,7 @@ namespace Code.outlook
                     }
                 }
             }
-            _ts.Text = String.Format(languageCnt.getValue("Kayıtlar hazırlandı"));
+            _ts.Text = languageCnt.getValue("Kayıtlar hazırlandı");
             return result;
         }
 
@@ -281,7 +277,6 @@ namespace Code.outlook
         public List<Code.api.ContactInfo> List(ContactType type, ToolStripProgressBar _tp, ToolStripLabel _ts, Form form, bool checkExists)
         {
             Microsoft.Office.Interop.Outlook.Application oApp = Globals.ThisAddIn.Application;
-            Explorer currentExplorer = oApp.ActiveExplorer();
             MAPIFolder contactsFolder = null;
             switch (type)
             {
@@ -366,51 +361,47 @@ namespace Code.outlook
                 }
             }
 
+            List<Code.api.ContactInfo> result = new List<Code.api.ContactInfo>();
+            // When checking, the result holds only entries the service echoed back, in the
+            // service's order, and is empty when the response code is not 0 or, for no
+            // numbers, there is no response.
+            if (checkExists)
             {
-                List<Code.api.ContactInfo> result = new List<Code.api.ContactInfo>();
+                Code.api.Worker w = new Code.api.Worker();
+                Code.api.ResponseGSMCheck response = w.checkGSM(contactsTemp);
+                if (response.Response != null && response.Response.code == 0)
                 {
-                    // When checking, the result holds only entries the service echoed back, in the
-                    // service's order, and is empty when the response code is not 0 or, for no
-                    // numbers, there is no response.
-                    if (checkExists)
+                    Code.api.ContactInfo main;
+                    foreach (Code.api.GSMCheck check in response.GSMList)
                     {
-                        Code.api.Worker w = new Code.api.Worker();
-                        Code.api.ResponseGSMCheck response = w.checkGSM(contactsTemp);
-                        if (response.Response != null && response.Response.code == 0)
+                        try
                         {
-                            Code.api.ContactInfo main;
-                            foreach (Code.api.GSMCheck check in response.GSMList)
+                            // An unknown number from the service throws
+                            // KeyNotFoundException, which the empty catch turns into a
+                            // skip.
+                            main = contactsTemp[check.gsmno];
+                            if (main != null)
                             {
-                                try
-                                {
-                                    // An unknown number from the service throws
-                                    // KeyNotFoundException, which the empty catch turns into a
-                                    // skip.
-                                    main = contactsTemp[check.gsmno];
-                                    if (main != null)
-                                    {
-                                        main.contactId = check.contactId;
-                                        // Any exists value other than 1 counts as not present.
-                                        main.isExists = check.exists == 1;
-                                        result.Add(main);
-                                    }
-                                }
-                                catch { }
+                                main.contactId = check.contactId;
+                                // Any exists value other than 1 counts as not present.
+                                main.isExists = check.exists == 1;
+                                result.Add(main);
                             }
                         }
+                        catch { }
                     }
-                    else 
-                    {
-                        // Without checking, order follows dictionary enumeration rather than
-                        // folder order.
-                        foreach (string item in contactsTemp.Keys)
-                        {
-                            result.Add(contactsTemp[item]);
-                        }
-                    }
-                    return result;
                 }
             }
+            else 
+            {
+                // Without checking, order follows dictionary enumeration rather than
+                // folder order.
+                foreach (string item in contactsTemp.Keys)
+                {
+                    result.Add(contactsTemp[item]);
+                }
+            }
+            return result;
         }
 
         /// <summary>
@@ -435,7 +426,7 @@ namespace Code.outlook
                     Application.DoEvents();
                     // Only earlier folders are in result at this point, so the first folder is
                     // returned unmerged and later folders gain data from earlier ones.
-                    Code.api.ContactInfo fixedContact = checkAndMarge(contact, result);
+                    Code.api.ContactInfo fixedContact = checkAndMerge(contact, result);
                     fixedContacts.Add(fixedContact);
                     j++;
                 }
@@ -453,7 +444,7 @@ namespace Code.outlook
         /// Copies into x every empty field that a matching record has; a match is equal email, or
         /// equal first and last name when there is a name.
         /// </summary>
-        private ContactInfo checkAndMarge(ContactInfo x, Dictionary<ListItem, List<ContactInfo>> myContactList)
+        private ContactInfo checkAndMerge(ContactInfo x, Dictionary<ListItem, List<ContactInfo>> myContactList)
         {
             List<ContactInfo> myMainContacts;
             bool check;
@@ -586,7 +577,6 @@ namespace Code.outlook
         {
             List<Code.api.ContactInfo> result = new List<Code.api.ContactInfo>();
             Microsoft.Office.Interop.Outlook.Application oApp = Globals.ThisAddIn.Application;
-            Explorer currentExplorer = oApp.ActiveExplorer();
             MAPIFolder contactsFolder = oApp.Session.GetFolderFromID(folderId);
             Code.api.ContactInfo myContact;
             foreach (ContactItem olCont in contactsFolder.Items.OfType<ContactItem>())
@@ -669,7 +659,7 @@ namespace Code.outlook
                 _ts.Text = string.Format("Obveto Web Kayıtları outlook kayıtlarınıza aktarılıyor. {0} / {1}", i + 1, myContacts.Count);
                 // Progress counts from 1, so it reaches 100 on the last contact; with an empty
                 // list the loop body never runs.
-                _tp.Value = Convert.ToInt32(Convert.ToDouble(i + 1) / Convert.ToDouble(myContacts.Count) * 100);
+                _tp.Value = Convert.ToInt32(Convert.ToDouble(i + 1) / myContacts.Count * 100);
                 Application.DoEvents();
                 f.AddContact(myContacts[i], ref myContactList);
             }
