@@ -111,7 +111,7 @@ namespace Outlook2010
             {
                 return;
             }
-            string message = string.Format(languageCnt.getKeyword("SMS Gönderim işlemine başlanacaktır, işleme devam etmek istediğinize emin misiniz ?"));
+            string message = languageCnt.getKeyword("SMS Gönderim işlemine başlanacaktır, işleme devam etmek istediğinize emin misiniz ?");
             if (MessageBox.Show(message, languageCnt.getKeyword("SMS Gönderim Onayı"), MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK)
             {
                 Code.sms.SMSList smslist = new Code.sms.SMSList();

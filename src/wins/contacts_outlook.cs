@@ -90,9 +90,9 @@ namespace wins
                         // Progress uses the row index against all contacts, e.g. row 3 of 12
                         // contacts gives 25; it never reaches 100 when non-mobile contacts are
                         // skipped.
-                        _tp.Value = Convert.ToInt32(((Convert.ToDouble(i) / Convert.ToDouble(contacts.Count)) * 100));
+                        _tp.Value = Convert.ToInt32(Convert.ToDouble(i) / contacts.Count * 100);
 
-                        _ts.Text = String.Format(languageCnt.getValue("Sorgu sorunucu listeleniyor - {0:p}"), (Convert.ToDouble(i) / Convert.ToDouble(contacts.Count)));
+                        _ts.Text = String.Format(languageCnt.getValue("Sorgu sorunucu listeleniyor - {0:p}"), Convert.ToDouble(i) / contacts.Count);
                         Application.DoEvents();
                         // A group chosen meanwhile has listed its own rows and export list.
                         if (sendlist != shown)
@@ -104,7 +104,7 @@ namespace wins
             }
 
             _tp.Visible = false;
-            _ts.Text = String.Format(languageCnt.getValue("Sorgu sorunucu listelendi"));
+            _ts.Text = languageCnt.getValue("Sorgu sorunucu listelendi");
             Application.DoEvents();
         }
 
