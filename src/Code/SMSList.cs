@@ -79,32 +79,28 @@ namespace Code
                 List<string> packets = new List<string>();
                 if (singleList.Count > 0)
                 {
-                    List<string> tmp_list = send(singleList, senddate, originator, smsPerPacket, packetPerMinute, 1);
-                    foreach (string packet in tmp_list)
+                    foreach (string packet in buildPackets(singleList, senddate, originator, smsPerPacket, packetPerMinute, 1))
                     {
                         packets.Add(packet);
                     }
                 }
                 if (concat2List.Count > 0)
                 {
-                    List<string> tmp_list = send(concat2List, senddate, originator, smsPerPacket, packetPerMinute, 41);
-                    foreach (string packet in tmp_list)
+                    foreach (string packet in buildPackets(concat2List, senddate, originator, smsPerPacket, packetPerMinute, 41))
                     {
                         packets.Add(packet);
                     }
                 }
                 if (concat3List.Count > 0)
                 {
-                    List<string> tmp_list = send(concat3List, senddate, originator, smsPerPacket, packetPerMinute, 41);
-                    foreach (string packet in tmp_list)
+                    foreach (string packet in buildPackets(concat3List, senddate, originator, smsPerPacket, packetPerMinute, 41))
                     {
                         packets.Add(packet);
                     }
                 }
                 if (concat4List.Count > 0)
                 {
-                    List<string> tmp_list = send(concat4List, senddate, originator, smsPerPacket, packetPerMinute, 41);
-                    foreach (string packet in tmp_list)
+                    foreach (string packet in buildPackets(concat4List, senddate, originator, smsPerPacket, packetPerMinute, 41))
                     {
                         packets.Add(packet);
                     }
@@ -115,12 +111,12 @@ namespace Code
 
             /// <summary>
             /// Splits the list into XML packets with escaped credentials and sender. The send time
-            /// is written as ddMMyyyyHHmm and moved on by packetPerminute for each packet after the
+            /// is written as ddMMyyyyHHmm and moved on by packetPerMinute for each packet after the
             /// first.
             /// </summary>
-            private List<string> send(List<SMSInfo> list, DateTime senddate, string originator, int smsPerPacket, int packetPerminute, int action)
+            private List<string> buildPackets(List<SMSInfo> list, DateTime senddate, string originator, int smsPerPacket, int packetPerMinute, int action)
             {
-                List<string> packet = new List<string>();
+                List<string> packets = new List<string>();
 
                 string packetBody = "<MainmsgBody><UserName>{4}</UserName><PassWord>{5}</PassWord><Action>{0}</Action><Messages>{1}</Messages><Originator>{2}</Originator><SDate>{3}</SDate></MainmsgBody>";
                 string userNameText = SecurityElement.Escape(Outlook2010.Globals.SMSUser.username + "-" + Outlook2010.Globals.SMSUser.vendorcode);
@@ -128,29 +124,25 @@ namespace Code
                 string originatorText = SecurityElement.Escape(originator);
                 int smsSayisi = 0;
                 StringBuilder builder = new StringBuilder();
+                foreach (SMSInfo item in list)
                 {
-                    foreach (SMSInfo item in list)
+                    builder.Append(item);
+                    smsSayisi++;
+                    // Counted before the check, so every packet holds smsPerPacket items; e.g.
+                    // with 2 per packet and 5 items: 2, 2 then 1.
+                    if (smsSayisi % smsPerPacket == 0 && smsSayisi != 0)
                     {
-                        builder.Append(item);
-                        smsSayisi++;
-                        // Counted before the check, so every packet holds smsPerPacket items; e.g.
-                        // with 2 per packet and 5 items: 2, 2 then 1.
-                        if (smsSayisi % smsPerPacket == 0 && smsSayisi != 0)
-                        {
-                            string tmpPacket = string.Format(packetBody, action, builder.ToString(), originatorText, senddate.ToString("ddMMyyyyHHmm"), userNameText, passwordText);
-                            packet.Add(tmpPacket);
-                            senddate = senddate.AddMinutes(packetPerminute);
-                            builder = new StringBuilder();
-                        }
+                        packets.Add(string.Format(packetBody, action, builder.ToString(), originatorText, senddate.ToString("ddMMyyyyHHmm"), userNameText, passwordText));
+                        senddate = senddate.AddMinutes(packetPerMinute);
+                        builder = new StringBuilder();
                     }
-                    // Flushes what is left; an empty list yields no packet.
-                    if (builder.Length > 0)
-                    {
-                        string tmpPacket = string.Format(packetBody, action, builder.ToString(), originatorText, senddate.ToString("ddMMyyyyHHmm"), userNameText, passwordText);
-                        packet.Add(tmpPacket);
-                    }
-                    return packet;
                 }
+                // Flushes what is left; an empty list yields no packet.
+                if (builder.Length > 0)
+                {
+                    packets.Add(string.Format(packetBody, action, builder.ToString(), originatorText, senddate.ToString("ddMMyyyyHHmm"), userNameText, passwordText));
+                }
+                return packets;
             }
 
         }
