@@ -54,7 +54,7 @@ public class ServiceTests
         Assert.Single(worker.getContact(-1, new Dictionary<string, string>(), 1, 10).Contacts);
 
         // Saving the same number again updates the contact.
-        ResponseContact saved = worker.saveContact(new Contact1 { Contacts = new List<ContactInfo> { new ContactInfo { contactId = ali, firstname = "Ali", lastname = "Yılmaz", gsmno = "5321112233" } } });
+        ResponseContact saved = worker.saveContact(new ContactSave { Contacts = new List<ContactInfo> { new ContactInfo { contactId = ali, firstname = "Ali", lastname = "Yılmaz", gsmno = "5321112233" } } });
         Assert.Equal(ali, saved.Contacts[0].contactId);
         Assert.Equal("Yılmaz", worker.getContactDetail(ali).Contacts[0].lastname);
 

@@ -115,7 +115,7 @@ namespace wins
             selected.lastname = _lastnameBox.Text;
             selected.gsmno = _gsmnoBox.Text;
             selected.email = _emailBox.Text;
-            Contact1 contact = new Contact1();
+            ContactSave contact = new ContactSave();
             contact.Contacts = new List<ContactInfo>();
             contact.Contacts.Add(selected);
             ResponseContact result = worker.saveContact(contact);

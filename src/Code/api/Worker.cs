@@ -248,7 +248,7 @@ namespace Code.api
         /// Api saveContact()
         /// </summary>
         /// <returns>ResponseContact</returns>
-        public ResponseContact saveContact(Contact1 c)
+        public ResponseContact saveContact(ContactSave c)
         {
             try
             {
@@ -274,7 +274,7 @@ namespace Code.api
 
 
         /// <summary>
-        /// Same endpoint as the Contact1 overload, but only the status Response is read from the
+        /// Same endpoint as the ContactSave overload, but only the status Response is read from the
         /// reply.
         /// </summary>
         public Response saveContact(ContactSync c)

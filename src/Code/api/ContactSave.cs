@@ -5,7 +5,7 @@ namespace Code.api
     /// <summary>
     /// Body of a contact save: a contact with a contactId is updated, one without is added.
     /// </summary>
-    public class Contact1
+    public class ContactSave
     {
         public List<ContactInfo> Contacts { get; set; }
     }
