@@ -37,6 +37,7 @@ namespace Outlook2010
         internal RibbonMenu menu5;
         internal RibbonButton button10;
         internal RibbonButton button11;
+        internal RibbonTab tab1;
         internal RibbonGroup group1;
         private Language languageCnt;
         public SMSUserInfo userInfo;
@@ -216,8 +217,7 @@ namespace Outlook2010
                 try
                 {
                     Response r = w.getToken(Globals.SMSUser.username, Globals.SMSUser.vendorcode, Globals.SMSUser.password);
-                    String token = r.code == 0 ? r.token : null;
-                    Globals.Token = token;
+                    Globals.Token = r.code == 0 ? r.token : null;
                 }
                 catch (Exception ex)
                 {
